@@ -1,0 +1,5 @@
+public static class GPGSIds
+{
+    public const string
+        leaderboard_score = "LEADERBOARD_ID_PLACEHOLDER";
+}

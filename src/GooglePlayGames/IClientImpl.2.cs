@@ -1,0 +1,20 @@
+using System;
+
+#region
+
+#endregion
+
+namespace GooglePlayGames
+{
+    internal interface IClientImpl
+    {
+        GooglePlayGames.Native.PInvoke.PlatformConfiguration CreatePlatformConfiguration(
+            BasicApi.PlayGamesClientConfiguration clientConfig);
+
+        TokenClient CreateTokenClient(bool reset);
+
+        void GetPlayerStats(IntPtr apiClientPtr, Action<BasicApi.CommonStatusCodes, BasicApi.PlayerStats> callback);
+
+        void SetGravityForPopups(IntPtr apiClient, BasicApi.Gravity gravity);
+    }
+}

@@ -20,7 +20,7 @@ public class SubBlockAction : MonoBehaviour
     {
         
     }
-    private void OnMouseButtonDown()
+    private void OnMouseDown()
     {
         OnClick();
     }

@@ -1,6 +1,0 @@
-using System;
-
-namespace GooglePlayGames
-{
-    internal delegate void ReportProgress(string id, double progress, Action<bool> callback);
-}

@@ -7,7 +7,7 @@ using UnityEngine.UI;
 
 public static class Scenes
 {
-    public static readonly string[] colors =
+    static readonly string[] colors =
     {
         "red", "orange", "yellow", "lime", "green", "teal", "cyan", "blue", "purple", "magenta", "pink", "brown"
     };

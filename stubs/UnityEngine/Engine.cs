@@ -23,18 +23,17 @@ namespace UnityEngine
             Time.frameCount++;
             Time.deltaTime = seconds;
             SceneManagement.SceneManager.LoadPending();
-            List<MonoBehaviour> live = GameObject.all.Where(g => g.activeSelf)
-                .SelectMany(g => g.components).OfType<MonoBehaviour>().ToList();
-            foreach (MonoBehaviour m in live.Where(m => !m.started && !m.destroyed))
+            List<MonoBehaviour> live = GameObject.Active<MonoBehaviour>().ToList();
+            foreach (MonoBehaviour m in live.Where(m => !m.started))
             {
                 m.started = true;
                 m.Send("Start");
             }
-            foreach (MonoBehaviour m in live.Where(m => !m.destroyed && m.gameObject.activeSelf))
+            foreach (MonoBehaviour m in live.Where(m => m.gameObject.activeSelf))
             {
                 m.Send("Update");
             }
-            foreach (MonoBehaviour m in live.Where(m => !m.destroyed))
+            foreach (MonoBehaviour m in live)
             {
                 foreach (Coroutine c in m.routines.ToArray())
                 {

@@ -2,6 +2,7 @@
 // scripts and player/ call. It is not Unity; player/ is the host that builds the scenes.
 using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -39,17 +40,7 @@ namespace UnityEngine
 
         public static T FindObjectOfType<T>() where T : Object
         {
-            foreach (GameObject g in GameObject.all)
-            {
-                foreach (Component c in g.components)
-                {
-                    if (g.activeSelf && c is T found)
-                    {
-                        return found;
-                    }
-                }
-            }
-            return null;
+            return GameObject.Active<T>().FirstOrDefault();
         }
 
         public static void DontDestroyOnLoad(Object target)
@@ -94,6 +85,11 @@ namespace UnityEngine
             }
         }
 
+        internal static IEnumerable<T> Active<T>()
+        {
+            return all.Where(g => g.activeSelf).SelectMany(g => g.components).OfType<T>();
+        }
+
         internal void Destroy()
         {
             destroyed = true;
@@ -108,20 +104,13 @@ namespace UnityEngine
 
         public T GetComponent<T>()
         {
-            foreach (Component c in gameObject.components)
-            {
-                if (c is T found)
-                {
-                    return found;
-                }
-            }
-            return default;
+            return gameObject.components.OfType<T>().FirstOrDefault();
         }
 
         // Unity finds its messages by name, whatever their access.
         internal void Send(string methodName)
         {
-            GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new System.Type[0], null)?.Invoke(this, null);
+            GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, System.Type.EmptyTypes, null)?.Invoke(this, null);
         }
     }
 

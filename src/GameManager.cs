@@ -113,11 +113,9 @@ public class GameManager : MonoBehaviour
         {
             checkColor[i] = true;
         }
-        int tamp = 0;
         for (int i = 0; i < levelGame; i++)
         {
-            tamp = Random.Range(0, 12);
-            listQuestion[i] = tamp;
+            listQuestion[i] = Random.Range(0, 12);
         }
         ShowQuestion();
     }

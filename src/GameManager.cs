@@ -126,19 +126,19 @@ public class GameManager : MonoBehaviour
             qM.SetImage(i, listQuestion[i]);
         }
         qM.Deactive(levelGame);
-        float tampTime = 3*levelGame - GameConfig.LevelSpeed*0.05f*levelGame*(round-levelGame*5 + GameConfig.GAMETYPE*5);
-        if(tampTime<1*levelGame)
+        float countdownTime = 3*levelGame - GameConfig.LevelSpeed*0.05f*levelGame*(round-levelGame*5 + GameConfig.GAMETYPE*5);
+        if(countdownTime<1*levelGame)
         {
-            tampTime = 1*levelGame;
+            countdownTime = 1*levelGame;
         }
-        StartCoroutine(StartCoutDown(tampTime));
+        StartCoroutine(StartCountdown(countdownTime));
     }
     void DeactiveQuestion(int index)
     {
         qM.InActive(index);
 
     }
-    IEnumerator StartCoutDown(float time)
+    IEnumerator StartCountdown(float time)
     {
         Debug.Log(time + "-=-");
         checkTime = true;

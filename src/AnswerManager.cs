@@ -19,9 +19,9 @@ public class AnswerManager : MonoBehaviour
         for (int i = colors.Length - 1; i > 0; i--)
         {
             int j = Random.Range(0, i + 1);
-            int tamp = colors[i];
+            int temp = colors[i];
             colors[i] = colors[j];
-            colors[j] = tamp;
+            colors[j] = temp;
         }
         for (int i = 0; i < blocks.Length; i++)
         {

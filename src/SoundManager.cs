@@ -7,7 +7,7 @@ public class SoundManager : MonoBehaviour
     public AudioClip[] clipList;
     public AudioSource source;
 
-    bool check = false;
+    bool soundOn = false;
 
     public static SoundManager Instance {
        get
@@ -28,24 +28,24 @@ public class SoundManager : MonoBehaviour
 
     void Update()
     {
-        if (check)
+        if (soundOn)
         {
             if (PlayerPrefs.GetInt("Sound", 1) == 0)
             {
-                check = false;
+                soundOn = false;
             }
         }
         else
         {
             if (PlayerPrefs.GetInt("Sound", 1) == 1)
             {
-                check = true;
+                soundOn = true;
             }
         }
     }
     void PlaySound(int index)
     {
-        if (check)
+        if (soundOn)
         {
             source.clip = clipList[index];
             source.Play();

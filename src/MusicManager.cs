@@ -4,7 +4,7 @@ public class MusicManager : MonoBehaviour
 {
     public AudioClip bgMusic;
     public AudioSource source;
-    bool check;
+    bool playing;
 
     void Start()
     {
@@ -21,7 +21,7 @@ public class MusicManager : MonoBehaviour
 
     void Update()
     {
-        if (check)
+        if (playing)
         {
             if (PlayerPrefs.GetInt("Music", 1) == 0)
             {
@@ -38,12 +38,12 @@ public class MusicManager : MonoBehaviour
     }
     void Play()
     {
-        check = true;
+        playing = true;
         source.Play();
     }
     void Stop()
     {
-        check = false;
+        playing = false;
         source.Stop();
     }
 }
